@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.Serialization;
-using System.ServiceModel.Configuration;
 using Dradefen.MindMap.Component.ReportErrorService;
 
 namespace Dradefen.MindMap.Component {

@@ -6,12 +6,7 @@ using System.ServiceModel.Channels;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
-using Dradefen.Commond.Infrastruction;
-using Dradefen.CommondFunc;
-using Dradefen.Commond.FreeMindClassParse;
-using ToolLibrary;
-using Dradefen.Commond.InternalLanguage;
-using Dradefen.WPF.MindMap.CursorSet;
+using Dradefen.MindMap.CursorSet;
 using System.Xml.Linq;
 
 namespace Dradefen.MindMap.Component

@@ -11,7 +11,6 @@ using Size = System.Windows.Size;
 using Point = System.Windows.Point;
 using System.IO;
 using System.Windows.Media.Imaging;
-using Dradefen.WPF.MindMap;
 using System.Collections.ObjectModel;
 using Dradefen.MindMap.Controls;
 using System.Net;

@@ -5,7 +5,6 @@ using System.Windows;
 using System.Xml.Linq;
 using Dradefen.MindMap.CursorSet;
 using System.Windows.Controls;
-using Dradefen.MindMap.UserControl;
 
 namespace Dradefen.MindMap.Component
 {
