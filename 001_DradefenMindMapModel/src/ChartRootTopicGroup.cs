@@ -163,7 +163,7 @@ namespace Dradefen.MindMap.Model
                     groupElement.Add(DefaultSubTopicsShape.ToXmlElement(appNameSpace, priNameSpace, corNameSpace));
                 }
                 //<DefaultSubTopicsVisibility Dirty="0000000000000000" Hidden="false" />
-                var defaultSubTopicsVisibilityElement = new XElement(appNameSpace + "DefaultSubTopicsVisibility", new XAttribute("Dirty", "0000000000000000"), new XAttribute("Hidden", "false"));
+                var defaultSubTopicsVisibilityElement = new XElement(appNameSpace + "DefaultSubTopicsVisibility", new XAttribute("Dirty", "0000000000000000"), new XAttribute("Hidden", Hidden ? "true" : "false"));
                 groupElement.Add(defaultSubTopicsVisibilityElement);
 
             }

@@ -25,12 +25,12 @@ namespace Dradefen.MindMap.Model
         /// <summary>
         /// The text format of topics in this group.
         /// </summary>
-        public ChartDefaultText DefaultText { get; set; }
+        public DefaultText DefaultText { get; set; }
 
         /// <summary>
         /// The default border shape of the topics in this group.
         /// </summary>
-        public ChartDefaultSubTopicShape DefaultSubTopicShape { get; set; }
+        public DefaultSubTopicShape DefaultSubTopicShape { get; set; }
 
         /// <summary>
         /// The default border shape of the callout topics in this group.
@@ -70,9 +70,9 @@ namespace Dradefen.MindMap.Model
             DefaultColor = new DefaultShapeColor();
             DefaultColor.FillColor = Colors.Transparent;
             DefaultColor.LineColor = Color.FromArgb(255, 208, 208, 208);
-            DefaultText = new ChartDefaultText();
+            DefaultText = new DefaultText();
 
-            DefaultSubTopicShape = new ChartDefaultSubTopicShape();
+            DefaultSubTopicShape = new DefaultSubTopicShape();
             DefaultCalloutFloatingTopicShape = new CalloutTopicShape();
             // This overwrites the transparent fill set just above, so the order of these two
             // assignments matters.
@@ -225,7 +225,7 @@ namespace Dradefen.MindMap.Model
                     groupElement.Add(DefaultSubTopicsShape.ToXmlElement(appNameSpace, priNameSpace, corNameSpace));
                 }
                 //<DefaultSubTopicsVisibility Dirty="0000000000000000" Hidden="false" />
-                var defaultSubTopicsVisibilityElement = new XElement(appNameSpace + "DefaultSubTopicsVisibility", new XAttribute("Dirty", "0000000000000000"), new XAttribute("Hidden", "false"));
+                var defaultSubTopicsVisibilityElement = new XElement(appNameSpace + "DefaultSubTopicsVisibility", new XAttribute("Dirty", "0000000000000000"), new XAttribute("Hidden", Hidden ? "true" : "false"));
                 groupElement.Add(defaultSubTopicsVisibilityElement);
             }
             return groupElement;

@@ -74,6 +74,7 @@ namespace Dradefen.MindMap.Model
                 new XAttribute("TopicTextAndImagePosition",
                 EnumUtility.ThoughtImageAligmentToString(isStandardFormat, this.TopicTextAndImagePosition)),
                 new XAttribute("Dirty", "0000000000000001"),
+                new XAttribute("TopicWidthControl", topicWidthControl),
                 new XAttribute("Width", Utility.DToString(Width)),
                 new XAttribute("MinimumHeight", Utility.DToString(this.MinimumHeight)));
         }

@@ -61,7 +61,7 @@ namespace Dradefen.MindMap.Model
         /// Gets the numbering separator symbol
         /// </summary>
         /// <remarks><para> The numbering separator symbol are listed in the even of scheme items. </para>
-        /// <para>For example 1.A.1.a)1) returns /.*.*.).)</para></remarks>
+        /// <para>For example 1.A.1.a)1) returns .*.*.*)*)</para></remarks>
         public string Seprators
         {
             get
@@ -74,10 +74,11 @@ namespace Dradefen.MindMap.Model
                     {
                         seprator += item.ToString();
                     }
-                    else
+                    else if (i > 0 && i + 1 < SchemeItems.Length)
                     {
                         seprator += "*";
                     }
+                    i++;
                 }
 
                 return seprator;
@@ -100,10 +101,11 @@ namespace Dradefen.MindMap.Model
                     {
                         numbering += item.ToString();
                     }
-                    else
+                    else if (i + 1 < SchemeItems.Length)
                     {
                         numbering += "*";
                     }
+                    i++;
                 }
 
                 return numbering;

@@ -51,7 +51,7 @@ namespace Dradefen.MindMap.Model
             if (!isMindManagerFormat) // If save in .vmap
             {
                 structureElement = new XElement(appNameSpace + "Structure",
-                    new XAttribute("StructureGrowthDirection", isMindManagerFormat ? "urn:mindjet:" + StructureGrowthDirection : StructureGrowthDirection),
+                    new XAttribute("StructureGrowthDirection", StructureGrowthDirection),
                     new XAttribute("Dirty", "0000000000000001"),
                     new XAttribute("UseAutoLayout", UseAutoLayout),
                     new XAttribute("MinimumMainTopicsHeight", Utility.DToString(MinimumMainTopicsHeight)),
@@ -65,7 +65,7 @@ namespace Dradefen.MindMap.Model
                 structureElement = standardStyleElement;
                 if (structureElement != null)
                 {
-                    structureElement.Attribute("StructureGrowthDirection").Value = StructureGrowthDirection;
+                    structureElement.Attribute("StructureGrowthDirection").Value = "urn:mindjet:" + StructureGrowthDirection;
                     structureElement.Attribute("UseAutoLayout").Value = UseAutoLayout ? "true" : "false";
                     structureElement.Attribute("MinimumMainTopicsHeight").Value = Utility.DToString(MinimumMainTopicsHeight);
                     structureElement.Attribute("MainTopicLineWidth").Value = Utility.DToString(MainTopicLineWidth);
