@@ -11,6 +11,12 @@ namespace Dradefen.MindMap.Component
         private ZipFile _inputFile;
         private ZipOutputStream _outputFileStream;
 
+        public BinaryCopier(ZipFile inputFile, ZipOutputStream outputFileStream)
+        {
+            _inputFile = inputFile;
+            _outputFileStream = outputFileStream;
+        }
+
         public static void CopyStream(Stream source, Stream target)
         {
             // Copies in 4096-byte chunks until Read returns 0; streams are not rewound, flushed or
@@ -39,8 +45,7 @@ namespace Dradefen.MindMap.Component
                 throw new ArgumentException(Utility.GetResource(StringDecoder.GetString(1970815603)), StringDecoder7.GetString(1970815610));
             }
 
-            // _inputFile and _outputFileStream must already be open; nothing in this class assigns
-            // them.
+            // _inputFile and _outputFileStream are the open archives handed to the constructor.
             ZipEntry zipFromEntry = _inputFile.GetEntry(inputFileName);
             using (Stream inputStream = _inputFile.GetInputStream(zipFromEntry))
             {

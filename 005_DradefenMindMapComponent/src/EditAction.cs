@@ -14,6 +14,7 @@ namespace Dradefen.MindMap.Component {
 	[KnownType(typeof(EditActionTopicFill))]
 	[KnownType(typeof(EditActionTopicFormat))]
 	[KnownType(typeof(EditActionTopicNote))]
+	[KnownType(typeof(EditActionTopicNoteNew))]
 	[KnownType(typeof(EditActionTopicMediaSize))]
 	[KnownType(typeof(EditActionTopicMultiMedia))]
 	[KnownType(typeof(EditActionTopicBorderColor))]

@@ -142,19 +142,19 @@ namespace Dradefen.MindMap.Component
 
         public static string GetMapEditorUrl(string mapOId)
         {
-            return string.Format(StringDecoder4.Decode(1970815711), WebPageParameters.webPageBase, mapOId, pageParameters.webPagePortalID);
+            return string.Format(StringDecoder4.Decode(1970815711), WebPageParameters.webPageBase, mapOId, WebPageParameters.webPagePortalID);
         }
         public static string GetMapViewerUrl(string mapOId)
         {
-            return string.Format(StringDecoder3.DecodeString(1970815706), WebPageParameters.webPageBase, mapOId, pageParameters.webPagePortalID);
+            return string.Format(StringDecoder3.DecodeString(1970815706), WebPageParameters.webPageBase, mapOId, WebPageParameters.webPagePortalID);
         }
         public static string GetMapHtmlUrl(string mapOId)
         {
-            return string.Format(StringDecoder7.GetString(1970815694), WebPageParameters.webPageBase, mapOId, pageParameters.webPagePortalID);
+            return string.Format(StringDecoder7.GetString(1970815694), WebPageParameters.webPageBase, mapOId, WebPageParameters.webPagePortalID);
         }
         public static string GetMapRssUrl(string mapOId)
         {
-            return string.Format(StringDecoder2.GetString(1200287647), WebPageParameters.webPageBase, mapOId, pageParameters.webPagePortalID);
+            return string.Format(StringDecoder2.GetString(1200287647), WebPageParameters.webPageBase, mapOId, WebPageParameters.webPagePortalID);
         }
 
         public static string GetEmbededHtmlCode(string mapOId)
@@ -173,9 +173,9 @@ namespace Dradefen.MindMap.Component
         public static string GetHyperLinkToMapUrl(string originalUrl)
         {
             // The owner email is taken from the webPageUserID field, not from webPageUserEmail.
-            string mapOwnerEmail = pageParameters.webPageUserID;
+            string mapOwnerEmail = WebPageParameters.webPageUserID;
 
-            string portalID = pageParameters.webPagePortalID;
+            string portalID = WebPageParameters.webPagePortalID;
 
             string strResultUrl = StringDecoder.GetString(1970815648);
 
@@ -193,12 +193,12 @@ namespace Dradefen.MindMap.Component
 
             // If the URL already holds the checked marker, or there is no encrypted password, the
             // built email and portal parts are thrown away and a fixed string is returned instead.
-            if ((originalUrl.IndexOf(StringDecoder6.DecodeString(1970815687)) > 0) || string.IsNullOrEmpty(pageParameters.webPageEncryptedPassword))
+            if ((originalUrl.IndexOf(StringDecoder6.DecodeString(1970815687)) > 0) || string.IsNullOrEmpty(WebPageParameters.webPageEncryptedPassword))
             {
                 return StringDecoder2.GetString(1200287723);
             }
 
-            return strResultUrl + StringDecoder3.DecodeString(1970815709) + pageParameters.webPageEncryptedPassword;
+            return strResultUrl + StringDecoder3.DecodeString(1970815709) + WebPageParameters.webPageEncryptedPassword;
         }
 
         /// <summary>
@@ -269,7 +269,7 @@ namespace Dradefen.MindMap.Component
             {
                 try
                 {
-                    System.Diagnostics.Process.Start(url);
+                    System.Diagnostics.Process.Start(new ProcessStartInfo(url) { UseShellExecute = true });
                 }
                 catch
                 { 
@@ -307,7 +307,7 @@ namespace Dradefen.MindMap.Component
                     if (!string.IsNullOrEmpty(url) && !string.IsNullOrEmpty(token))
                     {
                         url = GetAttachmentDocumentUrlAdditional(url, token);
-                        System.Diagnostics.Process.Start(url);
+                        System.Diagnostics.Process.Start(new ProcessStartInfo(url) { UseShellExecute = true });
                     }
                 }
                 else
@@ -315,7 +315,7 @@ namespace Dradefen.MindMap.Component
                     if (!string.IsNullOrEmpty(url) && !string.IsNullOrEmpty(token))
                     {
                         url = GetAttachmentDocumentUrlAdditional(url, token);
-                        System.Diagnostics.Process.Start(url);
+                        System.Diagnostics.Process.Start(new ProcessStartInfo(url) { UseShellExecute = true });
                     }
                 }
             }
@@ -436,16 +436,16 @@ namespace Dradefen.MindMap.Component
 
             // Type 0 and above may save; a negative type may save only as a group member. The
             // email match below then removes the right even for those accounts.
-            if (pageParameters.webPageAccountType >= 0)
+            if (WebPageParameters.webPageAccountType >= 0)
             {
                 vret = true;
             }
-            else if (pageParameters.AccountIsGroupMember)
+            else if (WebPageParameters.AccountIsGroupMember)
             {
                 vret = true;
             }
 
-            if (pageParameters.webPageUserEmail == StringDecoder4.Decode(1970815680))
+            if (WebPageParameters.webPageUserEmail == StringDecoder4.Decode(1970815680))
             {
                 vret = false;
             }
@@ -472,11 +472,11 @@ namespace Dradefen.MindMap.Component
 
             // Needs a type above 0, so type 0 accounts cannot export unless they are group
             // members.
-            if (pageParameters.webPageAccountType > 0)
+            if (WebPageParameters.webPageAccountType > 0)
             {
                 vret = true;
             }
-            else if (pageParameters.AccountIsGroupMember)
+            else if (WebPageParameters.AccountIsGroupMember)
             {
                 vret = true;
             }
@@ -501,11 +501,11 @@ namespace Dradefen.MindMap.Component
                 return (vret);
             }
 
-            if (pageParameters.webPageAccountType > 0)
+            if (WebPageParameters.webPageAccountType > 0)
             {
                 vret = true;
             }
-            else if (pageParameters.AccountIsGroupMember)
+            else if (WebPageParameters.AccountIsGroupMember)
             {
                 vret = true;
             }
@@ -533,11 +533,11 @@ namespace Dradefen.MindMap.Component
 
             // Like the local save check, type 0 is enough to share, but there is no email or guest
             // check here.
-            if (pageParameters.webPageAccountType >= 0)
+            if (WebPageParameters.webPageAccountType >= 0)
             {
                 vret = true;
             }
-            else if (pageParameters.AccountIsGroupMember)
+            else if (WebPageParameters.AccountIsGroupMember)
             {
                 vret = true;
             }
@@ -557,11 +557,11 @@ namespace Dradefen.MindMap.Component
                 return (vret);
             }
 
-            if (pageParameters.webPageAccountType > 0)
+            if (WebPageParameters.webPageAccountType > 0)
             {
                 vret = true;
             }
-            else if (pageParameters.AccountIsGroupMember)
+            else if (WebPageParameters.AccountIsGroupMember)
             {
                 vret = true;
             }
@@ -589,11 +589,11 @@ namespace Dradefen.MindMap.Component
 
             // Upload needs a type above 1, stricter than the other rights; group members are let
             // through at any type.
-            if (pageParameters.webPageAccountType > 1)
+            if (WebPageParameters.webPageAccountType > 1)
             {
                 vret = true;
             }
-            else if (pageParameters.AccountIsGroupMember)
+            else if (WebPageParameters.AccountIsGroupMember)
             {
                 vret = true;
             }

@@ -20,13 +20,13 @@ namespace Dradefen.MindMap.Component
                 return false; //默认不能使用，如果是hack程序，则直接返回false
             }
 
-            if (pageParameters.AccountIsGroupMember)
+            if (WebPageParameters.AccountIsGroupMember)
             {
 
                 return true;
             }
 
-            if (pageParameters.webPageAccountType > 0)
+            if (WebPageParameters.webPageAccountType > 0)
                 return true;
 
             return isEnable;
@@ -41,7 +41,7 @@ namespace Dradefen.MindMap.Component
                 return false; //默认不能使用，如果是hack程序，则直接返回false
             }
 
-            if (pageParameters.AccountIsGroupMember)
+            if (WebPageParameters.AccountIsGroupMember)
             {
                 return true;
             }
@@ -49,7 +49,7 @@ namespace Dradefen.MindMap.Component
 
             // Only a negative account type is refused here, so type zero may add local images even
             // though it may not upload them.
-            if (pageParameters.webPageAccountType < 0)
+            if (WebPageParameters.webPageAccountType < 0)
                 return isEnable;
 
             return true;
@@ -65,7 +65,7 @@ namespace Dradefen.MindMap.Component
                 return false; //默认不能使用，如果是hack程序，则直接返回false
             }
 
-            if (pageParameters.AccountIsGroupMember)
+            if (WebPageParameters.AccountIsGroupMember)
             {
                 return true;
             }
@@ -73,10 +73,10 @@ namespace Dradefen.MindMap.Component
 
             // Negative types are refused before the positive check, which leaves type zero falling
             // through to false as well.
-            if (pageParameters.webPageAccountType < 0)
+            if (WebPageParameters.webPageAccountType < 0)
                 return isEnable;
 
-            if (pageParameters.webPageAccountType > 0)
+            if (WebPageParameters.webPageAccountType > 0)
             {
                 return true;
             }
@@ -97,13 +97,13 @@ namespace Dradefen.MindMap.Component
 
             // Unlike the other checks, the account type is tested before group membership; the
             // result is the same because every true branch returns immediately.
-            if (pageParameters.webPageAccountType > 0)
+            if (WebPageParameters.webPageAccountType > 0)
             {
                 return true;
             }
 
 
-            if (pageParameters.AccountIsGroupMember)
+            if (WebPageParameters.AccountIsGroupMember)
             {
                 return true;
             }
@@ -126,12 +126,12 @@ namespace Dradefen.MindMap.Component
 
             // Type zero counts here (>= 0), so any non-negative account gets full screen; only
             // negative types need group membership or guest status.
-            if ( pageParameters.webPageAccountType >= 0 )
+            if ( WebPageParameters.webPageAccountType >= 0 )
             {
                 return true;
             }
 
-            if (pageParameters.AccountIsGroupMember)
+            if (WebPageParameters.AccountIsGroupMember)
             {
                 return true;
             }
@@ -154,7 +154,7 @@ namespace Dradefen.MindMap.Component
                 return false; //默认不能使用，如果是hack程序，则直接返回false
             }
 
-            if (pageParameters.AccountIsGroupMember)
+            if (WebPageParameters.AccountIsGroupMember)
             {
                 return true;
             }
@@ -162,7 +162,7 @@ namespace Dradefen.MindMap.Component
 
             // Same non-negative rule as full screen: type zero may search, negative types only as
             // group members or guests.
-            if (pageParameters.webPageAccountType >= 0)
+            if (WebPageParameters.webPageAccountType >= 0)
                 return true;
 
             if (IsGuestUserAccount())
@@ -184,7 +184,7 @@ namespace Dradefen.MindMap.Component
             }
 
 
-            if (pageParameters.AccountIsGroupMember)
+            if (WebPageParameters.AccountIsGroupMember)
             {
                 return true;
             }
@@ -192,7 +192,7 @@ namespace Dradefen.MindMap.Component
 
             // Folder creation, encryption and date sync share one rule: group member, positive
             // account type, or guest. Type zero is allowed only as a guest.
-            if (pageParameters.webPageAccountType > 0)
+            if (WebPageParameters.webPageAccountType > 0)
                 return true;
 
             if (IsGuestUserAccount())
@@ -216,13 +216,13 @@ namespace Dradefen.MindMap.Component
                 return false; //默认不能使用，如果是hack程序，则直接返回false
             }
 
-            if (pageParameters.AccountIsGroupMember)
+            if (WebPageParameters.AccountIsGroupMember)
             {
                 return true;
             }
 
 
-            if (pageParameters.webPageAccountType > 0)
+            if (WebPageParameters.webPageAccountType > 0)
             {
                 return true;
             }
@@ -250,12 +250,12 @@ namespace Dradefen.MindMap.Component
             }
 
 
-            if (pageParameters.AccountIsGroupMember)
+            if (WebPageParameters.AccountIsGroupMember)
             {
                 return true;
             }
 
-            if (pageParameters.webPageAccountType > 0)
+            if (WebPageParameters.webPageAccountType > 0)
             {
                 return true;
             }
@@ -281,7 +281,7 @@ namespace Dradefen.MindMap.Component
 
             // Only group leaders qualify. This check does not call isHack(), so the tamper result
             // does not affect it.
-            if (pageParameters.AccountIsGroupLeader)
+            if (WebPageParameters.AccountIsGroupLeader)
             {
                 return true; //团体领导拥有Admin group of users的权限
             }
@@ -308,8 +308,7 @@ namespace Dradefen.MindMap.Component
         /// </summary>
         public static string GetAlphaNumberUpper(int n) //toUpper----大写字母
         {
-            // Index 0 holds "Z" but is never read, because aivalue is always 1..26 and the lookup
-            // uses aivalue - 1, so 1 maps to "A".
+            // aivalue is 1..26; index 0 holds "Z" for 26, so 1 maps to "A".
             string[] ch = { "Z", "A", "B", "C", "D", "E", "F", "G", "H", "I", "J", "K", "L", "M", "N", "O", "P", "Q", "R", "S", "T", "U", "V", "W", "X", "Y" };
             string str = string.Empty;
             int aivalue;       
@@ -318,7 +317,7 @@ namespace Dradefen.MindMap.Component
                 aivalue = n % 26;
                 if (aivalue == 0)
                     aivalue = 26;
-                str = ch[aivalue - 1] + str;
+                str = ch[aivalue % 26] + str;
                 n = (n - aivalue) / 26;
 
             }

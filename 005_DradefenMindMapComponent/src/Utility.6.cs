@@ -89,7 +89,7 @@ namespace Dradefen.MindMap.Component
         /// <returns></returns>
         public static string GetDateTimeString(DateTime date, bool isNow)
         {
-            //判断是否为现在的时间，如果是，返回年月日+24小时制时间字符串，否则，返回年月日+12小时制时间字符串
+            //判断是否为现在的时间，如果是，返回年月日+现在的24小时制时间字符串，否则，返回年月日+24小时制时间字符串
             if (isNow)
             {
                 // Only the date part comes from the argument. The time of day is always read from
@@ -100,9 +100,7 @@ namespace Dradefen.MindMap.Component
             }
             else
             {
-                // The hh specifier gives a 12-hour value with no AM/PM marker, so 14:05 is written
-                // as "02" for the hour.
-                return date.ToString("yyyyMMddhhmmssfff");
+                return date.ToString("yyyyMMddHHmmssfff");
             }
         }
 

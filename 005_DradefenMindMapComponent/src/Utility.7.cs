@@ -406,7 +406,7 @@ namespace Dradefen.MindMap.Component
         {
             // The site id is appended to the redirect query string unencoded, so it must already
             // be safe to use in a URL.
-            string siteId = pageParameters.webPageSiteID;
+            string siteId = WebPageParameters.webPageSiteID;
             // When ads are shown, the redirect uses a different path under the same service base.
             if (WebPageParameters.webPageIsShowAds)
             {

@@ -43,6 +43,8 @@ namespace Dradefen.MindMap.Component
         public long AccountCurrentGroupUploadSize;
         public long AccountPrivateFolderID;
         public DateTime AccountExpireDate;
+        // The application's own map namespace: Utility.GetOId keeps the local id of nodes read under it.
+        public string ApplicationVirtualPath = Utility.Mind2APWrite;
 
         /// <summary>
         /// Defaults here are also what FromString falls back to: it starts from a new instance and
@@ -182,8 +184,9 @@ namespace Dradefen.MindMap.Component
                 Utility.ReportError(ex.Message, StringDecoder.GetString(1970815489) +
                     ex.GetType().ToString() + StringDecoder3.DecodeString(1970815498) +
                     ex.StackTrace, 2);
-                // The fallback serialises a default instance instead of this one's values.
-                str = new WebPageParameters().ToXmlElement();
+                // The fallback returns a default instance's already encrypted text instead of this
+                // one's values.
+                return new WebPageParameters().ToXmlElement();
             }
 
             // The caller only ever sees ciphertext. The same class's DecryptRijndaelManaged must

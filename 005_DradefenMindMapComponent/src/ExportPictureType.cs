@@ -1,0 +1,8 @@
+namespace Dradefen.MindMap.Component
+{
+    public enum ExportPictureType
+    {
+        PNG,
+        JPEG
+    }
+}
