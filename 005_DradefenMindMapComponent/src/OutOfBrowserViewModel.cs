@@ -10,6 +10,12 @@ namespace Dradefen.MindMap.Component
     {
         public event PropertyChangedEventHandler PropertyChanged;
 
+        public OutOfBrowserViewModel()
+        {
+            UpdateConnectionStatus();
+            NetworkChange.NetworkAvailabilityChanged += OnAvailabilityChanged;
+        }
+
         string _networkState;
         public string NetworkState
         {
