@@ -1,0 +1,8 @@
+using System;
+
+namespace Infusion.Silverlight.Controls.Ribbon
+{
+	public class ColumnWidthChangedEventArgs : EventArgs
+	{
+	}
+}

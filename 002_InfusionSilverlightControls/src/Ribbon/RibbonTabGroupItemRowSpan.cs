@@ -1,0 +1,9 @@
+namespace Infusion.Silverlight.Controls.Ribbon
+{
+	public enum RibbonTabGroupItemRowSpan
+	{
+		One,
+		Two,
+		Three
+	}
+}
