@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Specialized;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
@@ -30,6 +31,7 @@ namespace Infusion.Silverlight.Controls.Ribbon
 			// Starts at -1 so no button is selected until one is chosen.
 			SelectedIndex = -1;
 			Buttons = new RibbonButtonGroupButtonCollection();
+			Buttons.CollectionChanged += new NotifyCollectionChangedEventHandler(Buttons_CollectionChanged);
 
 			// A 2 pixel top margin offsets the group inside its row.
 			this.Margin = new Thickness(0, 2, 0, 0);
@@ -55,8 +57,7 @@ namespace Infusion.Silverlight.Controls.Ribbon
 				{
 					foreach (RibbonButtonGroupButton button in bg.Buttons)
 					{
-						// This applies only to buttons already in the collection; buttons added
-						// later keep their own setting.
+						// Buttons added later are marked when they are laid out.
 						button.IsToggleButton = tg;
 					}
 				}
@@ -152,6 +153,23 @@ namespace Infusion.Silverlight.Controls.Ribbon
 
 			}
 		}
+
+		/// <summary>
+		/// Lays the buttons out again when the collection changes after the template is applied.
+		/// </summary>
+		private void Buttons_CollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
+		{
+			if (templateApplied)
+			{
+				gridButtons.Children.Clear();
+				while (gridButtons.ColumnDefinitions.Count > templateColumnCount)
+				{
+					gridButtons.ColumnDefinitions.RemoveAt(templateColumnCount);
+				}
+				AddButtons();
+				isLayoutDirty = true;
+			}
+		}
 		#endregion Events
 
 		#region Private Variables
@@ -167,6 +185,7 @@ namespace Infusion.Silverlight.Controls.Ribbon
 		internal Rectangle rectOutline;
 
 		bool templateApplied = false;
+		int templateColumnCount;
 		bool isSetParentRibbonButtonGroup = false;
         bool isLayoutDirty = false;
 
@@ -222,6 +241,18 @@ namespace Infusion.Silverlight.Controls.Ribbon
 				// below has run.
 				ribbonButtonGroupLayoutRoot.LayoutUpdated += new EventHandler(ribbonButtonGroupLayoutRoot_LayoutUpdated);
 
+				templateColumnCount = gridButtons.ColumnDefinitions.Count;
+				AddButtons();
+
+				templateApplied = true;
+			}
+		}
+
+		/// <summary>
+		/// Puts the buttons into the grid, one column each.
+		/// </summary>
+		private void AddButtons()
+		{
                 for (int i = 0; i < Buttons.Count; i++)
                 {
                     // Columns already defined in the template are kept; a column is added only for
@@ -249,6 +280,10 @@ namespace Infusion.Silverlight.Controls.Ribbon
                     }
 
                     Buttons[i].ParentRibbonButtonGroup = this;
+                    if (IsToggleGroup)
+                    {
+                        Buttons[i].IsToggleButton = true;
+                    }
 					Buttons[i].SetValue(Grid.RowProperty, 0);
 					Buttons[i].SetValue(Grid.ColumnProperty, i);
 
@@ -261,9 +296,6 @@ namespace Infusion.Silverlight.Controls.Ribbon
 
                     gridButtons.Children.Add(Buttons[i]);
                 }
-
-				templateApplied = true;
-			}
 		}
 
 		/// <summary>

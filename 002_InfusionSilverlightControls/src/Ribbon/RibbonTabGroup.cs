@@ -1,3 +1,4 @@
+using System.Windows;
 using System.Windows.Controls;
 
 namespace Infusion.Silverlight.Controls.Ribbon
@@ -10,6 +11,16 @@ namespace Infusion.Silverlight.Controls.Ribbon
 		public RibbonTabGroup()
 		{
 			Orientation = Orientation.Horizontal;
+		}
+
+		protected override void OnVisualChildrenChanged(DependencyObject visualAdded, DependencyObject visualRemoved)
+		{
+			base.OnVisualChildrenChanged(visualAdded, visualRemoved);
+			RibbonTabGroupItem item = visualAdded as RibbonTabGroupItem;
+			if (item != null)
+			{
+				item.ParentRibbonTabGroup = this;
+			}
 		}
 	}
 }
