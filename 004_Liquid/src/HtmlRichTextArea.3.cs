@@ -11,6 +11,43 @@ namespace Liquid
     {
         private sealed partial class TextElementEnumerator : IEnumerable<TextElement>, IEnumerator<TextElement>, IEnumerable, IEnumerator, IDisposable
         {
+            private int state;
+            private TextPointer position;
+            private FlowDocument doc;
+            private Run run;
+            private Paragraph paragraph;
+            private LineBreak lineBreak;
+            private TextElement currentElement;
+
+            public TextElementEnumerator(FlowDocument doc)
+            {
+                this.doc = doc;
+            }
+
+            TextElement IEnumerator<TextElement>.Current { get { return currentElement; } }
+
+            object IEnumerator.Current { get { return currentElement; } }
+
+            void IEnumerator.Reset()
+            {
+                throw new NotSupportedException();
+            }
+
+            void IDisposable.Dispose()
+            {
+            }
+
+            // A walk already started gets a fresh enumerator over the same document.
+            IEnumerator<TextElement> IEnumerable<TextElement>.GetEnumerator()
+            {
+                return state == 0 ? this : new TextElementEnumerator(doc);
+            }
+
+            IEnumerator IEnumerable.GetEnumerator()
+            {
+                return ((IEnumerable<TextElement>)this).GetEnumerator();
+            }
+
             bool IEnumerator.MoveNext()
             {
                 // State 0 starts at ContentStart; states 1-3 mean an element was just yielded, so

@@ -1,12 +1,22 @@
 namespace Liquid
 {
 	using System;
+	using System.Globalization;
 	using System.Windows;
 	using System.Windows.Controls;
 	using System.Windows.Documents;
+	using System.Windows.Media;
 
 	public partial class HtmlRichTextArea : RichTextBox
 	{
+		public bool IsFixedSize { get; set; }
+
+		private FormattedText GetFormattedText(FlowDocument document)
+		{
+			string text = new TextRange(document.ContentStart, document.ContentEnd).Text;
+			return new FormattedText(text, CultureInfo.CurrentCulture, this.FlowDirection, new Typeface(this.FontFamily, this.FontStyle, this.FontWeight, this.FontStretch), this.FontSize, this.Foreground, VisualTreeHelper.GetDpi(this).PixelsPerDip);
+		}
+
 		/// <summary>サイズを調整する</summary>
 		public void AdjustSizeByConent()
 		{

@@ -21,7 +21,7 @@ namespace Liquid {
 
                     if (parts.Length > 1)
                     {
-                        dict[parts[0].ToLower()] = parts[1];
+                        dict[parts[0].ToLower()] = parts[1].Trim();
                     }
                 }
             }

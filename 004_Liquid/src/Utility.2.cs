@@ -40,5 +40,13 @@ namespace Liquid
             // straight through in that same order.
             return rtn;
         }
+
+        /// <summary>
+        /// CSS order: top, right, bottom, left.
+        /// </summary>
+        public static string ThicknessToCSS(Thickness thickness)
+        {
+            return string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}px {1}px {2}px {3}px", thickness.Top, thickness.Right, thickness.Bottom, thickness.Left);
+        }
     }
 }

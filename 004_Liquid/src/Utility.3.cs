@@ -13,7 +13,7 @@ namespace Liquid
             {
                 if (brush.Length == 7)
                 {
-                    brush = brush.Replace("#", StringDecoding.PatternText.Patterns.Decode(151114569));
+                    brush = brush.Replace("#", StringDecoding.Patterns.Get(151114569));
                     brush2 = new System.Windows.Media.SolidColorBrush(HtmlRichTextAreaStyle.StringToColor(brush.TrimStart(new char[]
 					{
 						'#'

@@ -12,12 +12,12 @@ namespace Liquid
 		/// </summary>
 		public static object CreateFromXaml(string xaml)
 		{
-			string text = StringDecoding.Patterns.Ⴓ(151114574);
+			string text = StringDecoding.Patterns.Get(151114574);
 			if (!xaml.Contains(text))
 			{
 				// Inserts before the first '>', which assumes it closes the root tag; without a
 				// '>', IndexOf returns -1 and Insert throws.
-				xaml = xaml.Insert(xaml.IndexOf('>'), StringDecoding.Patterns.Ⴓ(151114575) + text + StringDecoding.Patterns.Ⴓ(151114553));
+				xaml = xaml.Insert(xaml.IndexOf('>'), StringDecoding.Patterns.Get(151114575) + text + StringDecoding.Patterns.Get(151114553));
 			}
 			return XamlReader.Parse(xaml);
 		}

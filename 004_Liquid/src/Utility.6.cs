@@ -30,7 +30,7 @@ namespace Liquid
 			}
 			// Color.ToString() gives "#AARRGGBB", so Substring(3) drops the "#" and alpha:
 			// "#FF336699" becomes "336699".
-			return Patterns.Ⴓ(151114565) + color.ToString().Substring(3);
+			return Patterns.Get(151114565) + color.ToString().Substring(3);
 		}
 	}
 }
