@@ -14,5 +14,10 @@ namespace App.Strings
 
 
         }
+
+        internal static void AssignName(string name, NameValue pair)
+        {
+            pair.name = name;
+        }
     }
 }

@@ -12,9 +12,9 @@ namespace App.Trimming
         public static void ParseCharClass(string pattern, ClassBuilder builder)
         {
             // Clears bits from any previous parse, because classes are only ever OR'd in below.
-            for (int i = 0; i < builder.Ⴓ().Length; i++)
+            for (int i = 0; i < builder.ClassMasks().Length; i++)
             {
-                builder.Ⴓ()[i] = 0;
+                builder.ClassMasks()[i] = 0;
             }
 
             if (pattern == StringResolver.ResolveString(1738563145))
@@ -65,31 +65,31 @@ namespace App.Trimming
                 {
                     if (c == '.')
                     {
-                        for (int k = 0; k < builder.Ⴓ().Length; k++)
+                        for (int k = 0; k < builder.ClassMasks().Length; k++)
                         {
-                            builder.Ⴓ()[k] = builder.Ⴓ()[k] | 1 << classIndex;
+                            builder.ClassMasks()[k] = builder.ClassMasks()[k] | 1 << classIndex;
                         }
                     }
                     else
                     {
                         // The character code is used directly as the table index.
                         int index = c;
-                        builder.Ⴓ()[index] = builder.Ⴓ()[index] | 1 << classIndex;
+                        builder.ClassMasks()[index] = builder.ClassMasks()[index] | 1 << classIndex;
                     }
                 }
                 else
                 {
                     if (negated)
                     {
-                        for (int k = 0; k < builder.Ⴓ().Length; k++)
+                        for (int k = 0; k < builder.ClassMasks().Length; k++)
                         {
-                            builder.Ⴓ()[k] = builder.Ⴓ()[k] | 1 << classIndex;
+                            builder.ClassMasks()[k] = builder.ClassMasks()[k] | 1 << classIndex;
                         }
 
                         for (int m = 0; m < memberCount; m++)
                         {
                             int index = members[m];
-                            builder.Ⴓ()[index] = builder.Ⴓ()[index] & ~(1 << classIndex);
+                            builder.ClassMasks()[index] = builder.ClassMasks()[index] & ~(1 << classIndex);
                         }
                     }
                     else
@@ -97,7 +97,7 @@ namespace App.Trimming
                         for (int m = 0; m < memberCount; m++)
                         {
                             int index = members[m];
-                            builder.Ⴓ()[index] = builder.Ⴓ()[index] | 1 << classIndex;
+                            builder.ClassMasks()[index] = builder.ClassMasks()[index] | 1 << classIndex;
                         }
                     }
 

@@ -7,7 +7,7 @@ namespace Liquid.Components
 {
     public partial class SpellChecker
     {
-        private void CheckWords(List<Alphabet.CorrectionRule> rules)
+        private void CheckWords(List<CorrectionRule> rules)
         {
             string e;
             int r;

@@ -18,7 +18,7 @@ namespace Liquid.Components
         private void ApplyCorrections(List<CorrectionRule> results)
         {
             // Pairs of "wrong right", separated by a single space.
-            List<string> pairs = WordLookup.GetReplacementPairs();
+            List<string> pairs = WordLookup.GetLines();
 
             for (int i = 0; i < pairs.Count; i++)
             {

@@ -10,7 +10,7 @@ namespace Liquid.Components
         /// Builds transposition candidates: each neighbouring pair swapped once, so "abc" yields
         /// "bac" and "acb".
         /// </summary>
-        private void ReorderText(List<Alphabet.CorrectionRule> words)
+        private void ReorderText(List<CorrectionRule> words)
         {
             // Stops one short of the end so i + 1 stays in range; words of length 0 or 1 produce
             // nothing.

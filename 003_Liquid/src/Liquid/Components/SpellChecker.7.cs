@@ -18,7 +18,7 @@ namespace Liquid.Components
             }
             CorrectionRule item = new CorrectionRule();
             // Stored word is lower-cased, while suggestions use the original casing.
-            item.SetWord(word.ToLower());
+            item.SetKey(word.ToLower());
             item.SetSuggestions(this.CheckSpelling(this.inputText, word));
             entries.Add(item);
         }

@@ -2,15 +2,15 @@ namespace Liquid.Components
 {
     public partial class SpellChecker
     {
-        private bool IsKnownWord(string word)
+        public bool IsKnownWord(string word)
         {
-            if (WordLookup.Contains(word))
+            if (WordLookup.HasEntry(word))
             {
                 return true;
             }
 
             // Falls back to lower case so capitalized words like sentence starts still match.
-            return WordLookup.Contains(word.ToLower());
+            return WordLookup.HasEntry(word.ToLower());
         }
     }
 }

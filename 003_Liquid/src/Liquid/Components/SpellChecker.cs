@@ -1,9 +1,34 @@
 using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using App.Strings;
+using App.Trimming;
 
 namespace Liquid.Components
 {
     public partial class SpellChecker
     {
+        private string inputText;
+        internal readonly ManifestParser WordLookup = new ManifestParser();
+
+        public void LoadDictionary(Stream stream)
+        {
+            WordLookup.Parse(stream);
+        }
+
+        public List<string> Suggest(string word)
+        {
+            inputText = word;
+            List<CorrectionRule> found = new List<CorrectionRule>();
+            CheckWords(found);
+            InsertMissingLetters(found);
+            ReorderText(found);
+            ApplyCorrections(found);
+            SuggestCorrections(found);
+            return found.OrderBy(rule => rule.GetSuggestions()).Select(rule => rule.GetKey()).ToList();
+        }
+
         /// <summary>
         /// Levenshtein distance, case-sensitive. With useCost, "cat" to "bat" scores 2 (one
         /// substitution plus one for differing first letters).

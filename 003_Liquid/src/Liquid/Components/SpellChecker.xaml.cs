@@ -11,10 +11,10 @@ namespace Liquid.Components
             // word of length n yields n + 1 positions.
             for (int position = 0; position <= inputText.Length; position++)
             {
-                for (int letter = 0; letter < WordLookup.Letters().Length; letter++)
+                for (int letter = 0; letter < WordLookup.GetText().Length; letter++)
                 {
                     // Example: "cat" at position 1 with "h" gives "chat".
-                    string candidate = inputText.Insert(position, WordLookup.Letters()[letter].ToString());
+                    string candidate = inputText.Insert(position, WordLookup.GetText()[letter].ToString());
                     AppendEntries(candidate, true, rules);
                 }
             }
