@@ -401,10 +401,8 @@ namespace Dradefen.MindMap.Component
         /// <returns>是否是休息日</returns>
         private bool IsRestDay(DateTime date)
         {
-            // Dates in Workdays win over everything else, so listing a Saturday there makes it a
-            // working day. Otherwise Saturday and Sunday always count as rest days, and only after
-            // that are Holidays checked. Only the date part is compared, so times stored in either
-            // list have no effect.
+            // Dates in Workdays win over everything else, then the weekday flags, then Holidays.
+            // Only the date part is compared, so times stored in either list have no effect.
             foreach (DateTime item in Workdays)
             {
                 if (date.Year == item.Year && date.Month == item.Month && date.Day == item.Day)
@@ -412,7 +410,7 @@ namespace Dradefen.MindMap.Component
                     return false;
                 }
             }
-            if (date.DayOfWeek == DayOfWeek.Saturday || date.DayOfWeek == DayOfWeek.Sunday)
+            if (!new bool[] { IsSundayWorkDay, IsMondayWorkDay, IsTuesdayWorkDay, IsWednesdayWorkDay, IsThursdayWorkDay, IsFridayWorkDay, IsSaturdayWorkDay }[(int)date.DayOfWeek])
             {
                 return true;
             }

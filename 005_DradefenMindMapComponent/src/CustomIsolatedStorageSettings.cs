@@ -29,7 +29,7 @@ namespace Dradefen.MindMap.Component {
 
         private static void InternalLoad() {
             IsolatedStorageFile isoFile = IsolatedStorageFile.GetStore(IsolatedStorageScope.User | IsolatedStorageScope.Assembly, null, null);
-            if (isoFile == null || isoFile.GetFileNames(ApplicationSettings.EntryFileName).Length == 0) {
+            if (isoFile == null || isoFile.GetFileNames(Settings.Default.MindMapizeSettingsKey).Length == 0) {
                 return;
             }
             Stream isoStream = new IsolatedStorageFileStream(Settings.Default.MindMapizeSettingsKey, FileMode.OpenOrCreate, isoFile);
@@ -50,7 +50,7 @@ namespace Dradefen.MindMap.Component {
 
         public void Save() {
             IsolatedStorageFile isoFile = IsolatedStorageFile.GetStore(IsolatedStorageScope.User | IsolatedStorageScope.Assembly, null, null);
-            Stream isoStream = new IsolatedStorageFileStream(MyResources.Language.ADD_QUOTE_NLINE225, FileMode.Create, isoFile);
+            Stream isoStream = new IsolatedStorageFileStream(Settings.Default.MindMapizeSettingsKey, FileMode.Create, isoFile);
             if (isoStream != null) {
                 try {
                     IFormatter formatter = new BinaryFormatter();

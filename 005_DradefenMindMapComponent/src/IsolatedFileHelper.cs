@@ -449,9 +449,7 @@ namespace Dradefen.MindMap.Component
                 }
                 using (IsolatedStorageFile store = IsolatedStorageFile.GetStore(IsolatedStorageScope.User | IsolatedStorageScope.Assembly, null, null))
                 {
-                    // Nothing is copied unless a Temp folder exists, even though the copy source
-                    // is under AttachedFiles.
-                    if (store.DirectoryExists("Temp"))
+                    if (store.DirectoryExists("AttachedFiles/" + MapPropertyOld))
                     {
                         if (!store.DirectoryExists("AttachedFiles"))
                             store.CreateDirectory("\\AttachedFiles");
@@ -463,7 +461,7 @@ namespace Dradefen.MindMap.Component
 
                         //复制文件
 
-                        string[] fileNames = store.GetFileNames("Temp/" + MapPropertyOld + "/*");
+                        string[] fileNames = store.GetFileNames("AttachedFiles/" + MapPropertyOld + "/*");
 
                         foreach (string tempfilename in fileNames)
                         {

@@ -203,7 +203,7 @@ namespace Dradefen.MindMap.Component
         /// <summary>
         /// 日期选择器控件的参数string
         /// </summary>
-        private string _calenderString;
+        private string _calenderString = "0,0,0,0,0";
         public string CalenderString
         {
             get
@@ -219,7 +219,7 @@ namespace Dradefen.MindMap.Component
         /// <summary>
         /// 最近时间格式设置的格式字符串
         /// </summary>
-        private string _dateFormatString;
+        private string _dateFormatString = string.Empty;
         public string DateFormatString
         {
             get
@@ -235,7 +235,7 @@ namespace Dradefen.MindMap.Component
         /// <summary>
         /// 默认服务器URL
         /// </summary>
-        private string _defaultServerURL;
+        private string _defaultServerURL = string.Empty;
         public string DefaultServerURL
         {
             get
@@ -827,8 +827,11 @@ namespace Dradefen.MindMap.Component
             try
             {
                 //删除管理员共享的文件夹下面的编辑文件夹
-                IsolatedFileHelper.DeleteDirectoryFromIsolatedStorage("%*SharedCluster*%",
-                                    puserID, Utility.ShortMapOId(pmapOId), true);
+                if (!IsolatedFileHelper.DeleteDirectoryFromIsolatedStorage("%*SharedCluster*%",
+                                    puserID, Utility.ShortMapOId(pmapOId), true))
+                {
+                    throw new IsolatedStorageException();
+                }
             }
             catch (IsolatedStorageException)
             {
