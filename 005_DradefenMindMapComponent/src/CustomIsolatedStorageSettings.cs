@@ -15,6 +15,8 @@ namespace Dradefen.MindMap.Component {
 
         }
         static CustomIsolatedStorageSettings() {
+            // The BinaryFormatter package refuses to run unless this switch is on.
+            AppContext.SetSwitch("System.Runtime.Serialization.EnableUnsafeBinaryFormatterSerialization", true);
             dic = new Dictionary<string, object>();
             instance = new CustomIsolatedStorageSettings();
             try {
