@@ -9,6 +9,7 @@ using System.Xml;
 using System.Windows.Media.Animation;
 using System.IO;
 using Path = System.Windows.Shapes.Path;
+using Infusion.Silverlight.Controls;
 
 namespace Dradefen.MindMap.Component
 {

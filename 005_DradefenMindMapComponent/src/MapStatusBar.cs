@@ -252,7 +252,7 @@ namespace Dradefen.MindMap.Component
                 {
                     return false;
                 }
-                return (imgButtonChat.Visibility == Visibility.Visible);
+                return (imgButtonMessage.Visibility == Visibility.Visible);
             }
             set
             {
@@ -352,8 +352,7 @@ namespace Dradefen.MindMap.Component
             double zoomValue = this.ZoomLevel;
             if (this.ZoomValueChanged != null)
             {
-                // Reports ZoomLevel as the new value. The slider handler updates only the button
-                // text, not ZoomLevel.
+                // Reports ZoomLevel as the new value; the slider handler keeps it current.
                 this.ZoomValueChanged(this, new StatusBarEventArgs(zoomValue, _beforeSliderZoomLevel));
             }
         }
@@ -434,11 +433,9 @@ namespace Dradefen.MindMap.Component
                 ZoomLevel = 4;
             }
 
-            zoomValue = this.GetZoomToSliderPosition(ZoomLevel);
-            // Setting the slider here also triggers sliderZoom_ValueChanged.
-            sliderZoom.Value = zoomValue;
-            //加号按钮单击时，可能出现100%后在加变成110%
-            btnZoom.Content = ((int)(ZoomLevel * 100)).ToString() + "%";
+            // Moves the slider and the text without sliderZoom_ValueChanged, so the event below is
+            // the only one raised for the click.
+            SyncZoomLevel(ZoomLevel);
 
             if (this.ZoomValueChanged != null)
             {
@@ -466,10 +463,7 @@ namespace Dradefen.MindMap.Component
                 ZoomLevel = 0.1;      
             }
 
-            zoomValue = this.GetZoomToSliderPosition(ZoomLevel);
-            sliderZoom.Value = zoomValue;
-            //防止连续单击减号按钮，出现大于100时的错误
-            btnZoom.Content = ((int)(ZoomLevel * 100)).ToString() + "%";
+            SyncZoomLevel(ZoomLevel);
 
             if (this.ZoomValueChanged != null)
             {
@@ -615,12 +609,13 @@ namespace Dradefen.MindMap.Component
             // ZoomValueChanged, so a drag reports one "before" value for the whole burst.
             if (!this._needFireZoomValueChanged)
             {
-                _beforeSliderZoomLevel = this.GetSliderPositionToZoom(sliderZoom.Value);
+                _beforeSliderZoomLevel = ZoomLevel;
             }
             // ZoomValueChanged is deferred to the next LayoutUpdated, which raises it once per
             // burst, while ZoomValueChanging is raised on every step below.
             this._needFireZoomValueChanged = true;
             double newZoomLevel = this.GetSliderPositionToZoom(e.NewValue);
+            ZoomLevel = newZoomLevel;
             btnZoom.Content = ((int)(newZoomLevel * 100)).ToString() + "%";
 
             if (this.ZoomValueChanging != null)

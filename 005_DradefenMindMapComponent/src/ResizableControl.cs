@@ -565,7 +565,12 @@ namespace Dradefen.MindMap.Component
             {
                 if (Math.Abs(top - containerTop) < helperVar)
                 {
-                    this.ResizeDirection = ResizeDirection.NorthEast;
+                    this.ResizeDirection = ResizeDirection.NorthWest;
+                    return this.ResizeDirection;
+                }
+                if (Math.Abs(containerBottom - top) < helperVar)
+                {
+                    this.ResizeDirection = ResizeDirection.SouthWest;
                     return this.ResizeDirection;
                 }
             }

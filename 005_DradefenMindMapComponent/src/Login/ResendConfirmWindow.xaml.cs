@@ -83,14 +83,19 @@ namespace Dradefen.MindMap.Component.Login
                 // This catch must stay before the general Exception catch, because
                 // EndpointNotFoundException derives from Exception and would otherwise never be
                 // reached.
-                MessageBoxUtility.Show(Utility.GetResource("InvalidTokenMessage"), Utility.GetResource("serviceErrorTextBlock"), Buttons.Ok);
+                MessageBoxUtility.Show(Utility.GetResource("serviceErrorTextBlock"), Utility.GetResource("InvalidTokenMessage"), Buttons.OK);
             }
             catch (Exception ex)
             {
                 // Unexpected failures are reported with their stack trace before the user sees a
                 // generic send-failed message.
                 Component.Utility.ReportError(ex.Message, "发送邮件" + ex.StackTrace, 2);
-                MessageBoxUtility.Show(Utility.GetResource("send_Failed"), Utility.GetResource("ResendConfirmWindowTitle"), Buttons.Ok);
+                MessageBoxUtility.Show(Utility.GetResource("ResendConfirmWindowTitle"), Utility.GetResource("send_Failed"), Buttons.OK);
+            }
+            finally
+            {
+                // Lets the user retry after a declined or failed request.
+                this.OkButton.IsEnabled = true;
             }
         }
 

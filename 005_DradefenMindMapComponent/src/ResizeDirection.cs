@@ -1,0 +1,15 @@
+namespace Dradefen.MindMap.Component
+{
+    public enum ResizeDirection
+    {
+        None,
+        North,
+        East,
+        South,
+        West,
+        NorthEast,
+        NorthWest,
+        SouthEast,
+        SouthWest
+    }
+}

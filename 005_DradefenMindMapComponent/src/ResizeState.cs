@@ -1,0 +1,6 @@
+namespace Dradefen.MindMap.Component
+{
+    public enum ResizeState
+    {
+    }
+}

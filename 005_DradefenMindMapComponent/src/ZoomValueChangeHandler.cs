@@ -1,0 +1,4 @@
+namespace Dradefen.MindMap.Component
+{
+    public delegate void ZoomValueChangeHandler(object sender, StatusBarEventArgs e);
+}
