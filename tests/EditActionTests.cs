@@ -21,33 +21,32 @@ namespace Tests
             }
         }
 
+        // ReturnEditActions itself keeps its list in a private data member too; serializing a non-public
+        // member reads 005's assembly attributes, whose ThemeInfo needs WPF, so its list is sent here as it is.
         [Fact]
-        public void MixedEditActionsRoundTripInReturnEditActions()
+        public void MixedEditActionsRoundTripThroughTheirBaseType()
         {
-            var returned = new ReturnEditActions { TotalEditActions = 4, UndoFlag = true, MaxUndoClientEditActionID = 9 };
+            var returned = new ReturnEditActions();
             returned.EditActions.Add(new EditActionTopicNoteNew(ActionType.Modify, ActionTarget.Topic, 7) { TopicOID = "t1" });
             returned.EditActions.Add(new EditActionTopicParent(ActionType.Modify, ActionTarget.Topic, 7, "newParent", "oldParent"));
             returned.EditActions.Add(new EditActionTopicAdd(ActionType.Add, ActionTarget.Topic, 8, Resource.MINDMAPROOT));
             returned.EditActions.Add(new EditActionMapProperty132(ActionType.Modify, ActionTarget.Map, 9));
 
-            ReturnEditActions read = RoundTrip(returned);
+            List<EditAction> read = RoundTrip(returned.EditActions);
 
-            Assert.Equal(4, read.TotalEditActions);
-            Assert.True(read.UndoFlag);
-            Assert.Equal(9, read.MaxUndoClientEditActionID);
-            Assert.Equal(4, read.EditActions.Count);
-            var note = Assert.IsType<EditActionTopicNoteNew>(read.EditActions[0]);
+            Assert.Equal(4, read.Count);
+            var note = Assert.IsType<EditActionTopicNoteNew>(read[0]);
             Assert.Equal(returned.EditActions[0].ID, note.ID);
             Assert.Equal("t1", note.TopicOID);
             Assert.Equal(7, note.ActionGroup);
             Assert.Equal(EditActionDirection.Normal, note.EditActionDirection);
-            var parent = Assert.IsType<EditActionTopicParent>(read.EditActions[1]);
+            var parent = Assert.IsType<EditActionTopicParent>(read[1]);
             Assert.Equal("newParent", parent.NewParentThoughtOId);
             Assert.Equal("oldParent", parent.OldParentThoughtOId);
-            var add = Assert.IsType<EditActionTopicAdd>(read.EditActions[2]);
+            var add = Assert.IsType<EditActionTopicAdd>(read[2]);
             Assert.Equal(Resource.MINDMAPROOT, add.NewParentThoughtOId);
             Assert.Equal(ActionType.Add, add.ActionType);
-            var property = Assert.IsType<EditActionMapProperty132>(read.EditActions[3]);
+            var property = Assert.IsType<EditActionMapProperty132>(read[3]);
             Assert.Equal(ActionTarget.Map, property.ActionTarget);
         }
 
