@@ -106,13 +106,13 @@ new PropertyChangedCallback(ImageSourceProperty_Changed)));
             // child, so it must be declared in that canvas's resources; FindResource throws if the
             // key is absent.
             this.HighlightStoryboard = (Storyboard)this.AnimationCanvas.FindResource(AnimateHighlight);
-            this.BorderColorAnimation = (ColorAnimation)GetTemplateChild(ColorAnimationEllipseOfficeButtonBorder);
-            this.EllipseButtonColorAnimation = (ColorAnimation)GetTemplateChild(ColorAnimationEllipseOfficeButton);
-            this.GradientStop0Animation = (ColorAnimation)GetTemplateChild(ColorAnimationEllipseOfficeButtonGradient0);
-            this.GradientStop1Animation = (ColorAnimation)GetTemplateChild(ColorAnimationEllipseOfficeButtonGradient1);
+            this.BorderColorAnimation = GetAnimation(ColorAnimationEllipseOfficeButtonBorder);
+            this.EllipseButtonColorAnimation = GetAnimation(ColorAnimationEllipseOfficeButton);
+            this.GradientStop0Animation = GetAnimation(ColorAnimationEllipseOfficeButtonGradient0);
+            this.GradientStop1Animation = GetAnimation(ColorAnimationEllipseOfficeButtonGradient1);
             
-            this.HighlightGradient0Animation = (ColorAnimation)GetTemplateChild(ColorAnimationPathOfficeButtonHighlightGradient0);
-            this.HighlightGradient1Animation = (ColorAnimation)GetTemplateChild(ColorAnimationPathOfficeButtonHighlightGradient1);
+            this.HighlightGradient0Animation = GetAnimation(ColorAnimationPathOfficeButtonHighlightGradient0);
+            this.HighlightGradient1Animation = GetAnimation(ColorAnimationPathOfficeButtonHighlightGradient1);
 
             this.BorderEllipse = (Ellipse)GetTemplateChild(EllipseOfficeButtonBorder);
             this.ButtonEllipse = (Ellipse)GetTemplateChild(EllipseOfficeButton);
@@ -133,6 +133,23 @@ new PropertyChangedCallback(ImageSourceProperty_Changed)));
                 }
             }
             isTemplateApplied = true;
+        }
+
+        /// <summary>
+        /// A name declared inside a template's resource may not reach the template's name scope in
+        /// WPF, so the animation is also looked for by name in the storyboard.
+        /// </summary>
+        private ColorAnimation GetAnimation(string name)
+        {
+            ColorAnimation animation = GetTemplateChild(name) as ColorAnimation;
+            foreach (Timeline timeline in HighlightStoryboard.Children)
+            {
+                if (animation == null && timeline.Name == name)
+                {
+                    animation = timeline as ColorAnimation;
+                }
+            }
+            return animation;
         }
 
         /// <summary>
