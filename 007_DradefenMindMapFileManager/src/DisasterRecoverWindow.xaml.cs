@@ -68,7 +68,7 @@ namespace Dradefen.MindMap.FileManager
         {
             List<ListItemCell> cells = new List<ListItemCell>();
             cells.Add(new ListItemCell("Text", "FileName", item.FileName, this.recoverFileList.GetTitleWidth(0)));
-            cells.Add(new ListItemCell("Text", "LastModified", item.LastModifiedTime.ToString("yyyy-MM-dd hh:mm"), this.recoverFileList.GetTitleWidth(1)));
+            cells.Add(new ListItemCell("Text", "LastModified", item.LastModifiedTime.ToString("yyyy-MM-dd HH:mm"), this.recoverFileList.GetTitleWidth(1)));
             return new ListItemRow(cells, objFrameworkElement_MouseLeftButtonDown, objFrameworkElement_ItemSelectedChanged, item, item.FileID);
         }
 
@@ -171,6 +171,7 @@ namespace Dradefen.MindMap.FileManager
 
             // Reassigning the same list rebuilds the rows.
             this.Files = this.files;
+            this.SelectedMapOID = null;
         }
 
         /// <summary>
@@ -185,6 +186,7 @@ namespace Dradefen.MindMap.FileManager
             }
 
             this.Files = new List<EditingFileInfo>();
+            this.SelectedMapOID = null;
         }
     }
 }

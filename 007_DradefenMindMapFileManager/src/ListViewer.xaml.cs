@@ -163,6 +163,8 @@ namespace Dradefen.MindMap.FileManager
 
         public void AddRow(ListItemRow item)
         {
+            item.Checked = listViewer_Checked;
+            item.Unchecked = listViewer_UnChecked;
             listBody.AddRow(item);
         }
 

@@ -7,10 +7,9 @@ namespace Dradefen.MindMap.FileManager
     public partial class SimplePager : UserControl
     {
         /// <summary>
-        /// Stays 0 until CurrentPageNumber is first set; the setter itself never stores a value
-        /// below 1.
+        /// Starts on the first page; the setter never stores a value below 1.
         /// </summary>
-        private int currentPageNumber = 0;
+        private int currentPageNumber = 1;
         /// <summary>
         /// With int.MaxValue as the default, CurrentPageNumber has no practical upper bound until
         /// TotalPageNumber is set.
@@ -25,12 +24,12 @@ namespace Dradefen.MindMap.FileManager
         public int TotalPageNumber
         {
             get { return totalPageNumber; }
-            // Setting the total assumes the first page is showing. Previous is always disabled,
-            // and Next is enabled only when there is more than one page. The current page is not
-            // clamped here.
+            // Setting the total goes back to the first page. Previous is always disabled,
+            // and Next is enabled only when there is more than one page.
             set
             {
                 totalPageNumber = value;
+                currentPageNumber = 1;
                 if (value <= 1)
                 {
                     btnPrevious.IsEnabled = false;
