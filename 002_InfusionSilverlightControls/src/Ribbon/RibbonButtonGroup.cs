@@ -105,8 +105,8 @@ namespace Infusion.Silverlight.Controls.Ribbon
 		/// </summary>
 		private void ribbonButtonGroupLayoutRoot_LayoutUpdated(object sender, EventArgs e)
 		{
-            // Sizing runs once per template application, not on every layout pass, because this
-            // handler fires often.
+            // Sizing runs only when the layout is marked dirty (template applied, buttons changed),
+            // not on every layout pass, because this handler fires often.
             if (isLayoutDirty)
             {
                 isLayoutDirty = false;

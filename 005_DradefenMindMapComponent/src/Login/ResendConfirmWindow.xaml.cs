@@ -49,9 +49,9 @@ namespace Dradefen.MindMap.Component.Login
             // Disabling the button keeps a second click from sending another request while this
             // call is still running.
             this.OkButton.IsEnabled = false;
-            var client = new ReportErrorWebServiceClient(Component.Utility.GetBinding(), Dradefen.MindMap.Component.Utility.GetReportEndPoint());
             try
             {
+                var client = new ReportErrorWebServiceClient(Component.Utility.GetBinding(), Dradefen.MindMap.Component.Utility.GetReportEndPoint());
                 // The web-page parameters identify the signed-in account. The address typed here
                 // is passed separately, as the place to send the confirmation.
                 var result = client.ResendRegistrationConfirmation(Component.Utility.IntParse(Component.Utility.WebPageParameters.webPagePortalID),
