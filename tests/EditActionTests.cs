@@ -27,10 +27,12 @@ namespace Tests
         public void MixedEditActionsRoundTripThroughTheirBaseType()
         {
             var returned = new ReturnEditActions();
-            returned.EditActions.Add(new EditActionTopicNoteNew(ActionType.Modify, ActionTarget.Topic, 7) { TopicOID = "t1" });
-            returned.EditActions.Add(new EditActionTopicParent(ActionType.Modify, ActionTarget.Topic, 7, "newParent", "oldParent"));
-            returned.EditActions.Add(new EditActionTopicAdd(ActionType.Add, ActionTarget.Topic, 8, Resource.MINDMAPROOT));
-            returned.EditActions.Add(new EditActionMapProperty132(ActionType.Modify, ActionTarget.Map, 9));
+            EditActionTopicNoteNew noteAction = Utility.GetEditActionTopicNote(ActionType.Modify, ActionTarget.Topic, 7);
+            noteAction.TopicOID = "t1";
+            returned.EditActions.Add(noteAction);
+            returned.EditActions.Add(Utility.GetEditActionTopicParent(ActionType.Modify, ActionTarget.Topic, 7, "newParent", "oldParent"));
+            returned.EditActions.Add(Utility.GetEditActionTopicAdd(ActionType.Add, ActionTarget.Topic, 8));
+            returned.EditActions.Add(Utility.GetEditActionMapProperty132(ActionType.Modify, ActionTarget.Map, 9));
 
             List<EditAction> read = RoundTrip(returned.EditActions);
 
@@ -53,12 +55,12 @@ namespace Tests
         [Fact]
         public void EditActionPayloadsRoundTrip()
         {
-            ThoughtMedia media = RoundTrip(new ThoughtMedia(new System.Uri("http://host.example/a.mp4"), 300, 250, 2));
+            ThoughtMedia media = RoundTrip(Utility.GetThoughtMedia(new System.Uri("http://host.example/a.mp4"), 300, 250, 2));
             Assert.Equal("http://host.example/a.mp4", media.ThoughtMediaSourceUri);
             Assert.Equal(250, media.ThoughtMediaSizeHeight);
             Assert.Equal(2, media.ThoughtMultiMediaType);
 
-            BackgroundFill fill = RoundTrip(new BackgroundFill("#FF00FF00", "a.png", "iso.png", 0.5, true));
+            BackgroundFill fill = RoundTrip(Utility.GetBackgroundFill("#FF00FF00", "a.png", "iso.png", 0.5, true));
             Assert.Equal("#FF00FF00", fill.FileColor);
             Assert.Equal(0.5, fill.ImageTransparent);
             Assert.True(fill.IsBackgoundFillDirty);
@@ -72,7 +74,7 @@ namespace Tests
             Assert.Equal("1;a;i", numbering.Numberings);
             Assert.Equal("E", numbering.Level5Tag);
 
-            MapPropertyChange132 change = RoundTrip(new MapPropertyChange132("en", "Title", "Text", "tag", "3;701"));
+            MapPropertyChange132 change = RoundTrip(Utility.GetMapPropertyChange132("en", "Title", "Text", "tag", "3;701"));
             Assert.Equal("Title", change.Title);
             Assert.Equal("3;701", change.ClassIDs);
         }

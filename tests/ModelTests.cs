@@ -108,5 +108,16 @@ namespace Tests
             Assert.True(icons[0].CompareTo(null) < 0);
             Assert.True(icons[0].CompareTo("arrow") < 0);
         }
+
+        [Fact]
+        public void AttachmentTakesTheFirstItemsPlacement()
+        {
+            Attachment attachment = new Attachment();
+            Assert.Equal(AttachmentPlacement.None, attachment.Placement);
+
+            attachment.AttacheMentGroup.Add(new AttachmentItem(AttachmentPlacement.InMap, "a", "a.txt", 1));
+            attachment.AttacheMentGroup.Add(new AttachmentItem(AttachmentPlacement.OnServer, "b", "b.txt", 2));
+            Assert.Equal(AttachmentPlacement.InMap, attachment.Placement);
+        }
     }
 }

@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.IO.IsolatedStorage;
+using System.Linq;
 using System.Reflection;
 using System.Runtime.Serialization;
 using System.Xml.Linq;
@@ -39,16 +41,67 @@ namespace Tests
         }
 
         [Fact]
-        public void EditingFileInfoXmlKeepsEveryField()
+        public void EditingJournalFindsEachSavedMapAndForgetsADeletedOne()
         {
-            EditingFileInfo info = new EditingFileInfo("7", "user", Guid.NewGuid().ToString(), 12345678901L, 9L, "plan.xmmap", 1, 0, 1, 0);
-            info.LastModifiedTime = new DateTime(2024, 3, 5, 14, 30, 15, 123);
+            UserOptions options = new UserOptions();
+            string first = Guid.NewGuid().ToString();
+            string second = Guid.NewGuid().ToString();
+            options.SaveEditingFile(first, "7", "user", new EditingFileInfo("7", "user", first, 1L, 9L, "first.xmmap", 1, 0, 1, 0));
+            options.SaveEditingFile(second, "7", "user", new EditingFileInfo("7", "user", second, 2L, 9L, "second.xmmap", 1, 0, 1, 0));
 
-            EditingFileInfo back = EditingFileInfo.FromString(XElement.Parse(info.ToXmlElement().ToString()));
+            Assert.Equal("first.xmmap", options.GetCurrentEditingFileObject(first, "user").FileName);
+            Assert.Equal(2L, options.GetCurrentEditingFileObject(second, "user").FileID);
 
-            Assert.Equal(info.ToXmlElement().ToString(), back.ToXmlElement().ToString());
-            Assert.Equal(info.LastModifiedTime, back.LastModifiedTime);
-            Assert.Equal(12345678901L, back.FileID);
+            options.DeleteEditingFile(first, "7", "user");
+
+            Assert.Null(options.GetCurrentEditingFileObject(first, "user"));
+            Assert.Equal("second.xmmap", options.GetCurrentEditingFileObject(second, "user").FileName);
+            Assert.Equal(new[] { second }, options.GetEditingFileIndexLists().Select(f => f.MapOID));
+            options.DeleteEditingFile(second, "7", "user");
+        }
+
+        [Fact]
+        public void FirstRunOptionsHaveDefaultsAndSave()
+        {
+            CustomIsolatedStorageSettings settings = IsolatedStorageSettings.ApplicationSettings;
+            settings.Remove("DateFormatString");
+            settings.Remove("CalenderString");
+
+            UserOptions options = new UserOptions();
+            options.Read();
+            Assert.Equal("", options.DateFormatString);
+            Assert.Equal("0,0,0,0,0", options.CalenderString);
+
+            options.Save();
+            typeof(CustomIsolatedStorageSettings).GetMethod("InternalLoad", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+            Assert.Equal("", settings["DateFormatString"]);
+            Assert.Equal("0,0,0,0,0", Utility.unescape((string)settings["CalenderString"]));
+        }
+
+        [Fact]
+        public void AttachmentFilesAreCopiedToTheNewMapsFolder()
+        {
+            string from = Guid.NewGuid().ToString("N");
+            string to = Guid.NewGuid().ToString("N");
+            using (IsolatedStorageFile store = IsolatedStorageFile.GetStore(IsolatedStorageScope.User | IsolatedStorageScope.Assembly, null, null))
+            {
+                store.CreateDirectory("AttachedFiles/" + from);
+                foreach (string name in new[] { "a.txt", "b.txt" })
+                {
+                    using (StreamWriter writer = new StreamWriter(store.CreateFile("AttachedFiles/" + from + "/" + name)))
+                    {
+                        writer.Write(name);
+                    }
+                }
+
+                IsolatedFileHelper.CopyAttachementFilesInIso(from, to);
+
+                Assert.Equal(new[] { "a.txt", "b.txt" }, store.GetFileNames("AttachedFiles/" + to + "/*").OrderBy(n => n));
+                using (StreamReader reader = new StreamReader(store.OpenFile("AttachedFiles/" + to + "/b.txt", FileMode.Open)))
+                {
+                    Assert.Equal("b.txt", reader.ReadToEnd());
+                }
+            }
         }
 
         [Fact]
