@@ -21,8 +21,7 @@ namespace Tests
             string key = "StorageTests" + Guid.NewGuid().ToString("N");
             settings[key] = 42L;
             settings.Save();
-            settings.Remove(new KeyValuePair<string, object>(key, null));
-            Assert.False(settings.Contains(key));
+            settings[key] = 0L;
 
             typeof(CustomIsolatedStorageSettings).GetMethod("InternalLoad", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
 
@@ -51,6 +50,8 @@ namespace Tests
 
             Assert.Equal("first.xmmap", options.GetCurrentEditingFileObject(first, "user").FileName);
             Assert.Equal(2L, options.GetCurrentEditingFileObject(second, "user").FileID);
+            options.AddNewEditingFile(first, "7", "user", 1L, 9L, "renamed.xmmap", true, false, true, false);
+            Assert.Equal("renamed.xmmap", options.GetCurrentEditingFileObject(first, "user").FileName);
 
             options.DeleteEditingFile(first, "7", "user");
 
@@ -58,6 +59,16 @@ namespace Tests
             Assert.Equal("second.xmmap", options.GetCurrentEditingFileObject(second, "user").FileName);
             Assert.Equal(new[] { second }, options.GetEditingFileIndexLists().Select(f => f.MapOID));
             options.DeleteEditingFile(second, "7", "user");
+        }
+
+        [Fact]
+        public void CloneKeepsTheRecentFilesOrder()
+        {
+            UserOptions options = new UserOptions();
+            options.AddNewRecentFile("older.xmmap", Guid.NewGuid().ToString());
+            options.AddNewRecentFile("newer.xmmap", Guid.NewGuid().ToString());
+
+            Assert.Equal(new[] { "newer.xmmap", "older.xmmap" }, options.Clone().GetFileLists().Select(f => f.FileName));
         }
 
         [Fact]

@@ -16,6 +16,12 @@ namespace Tests
         }
 
         [Fact]
+        public void PlainTextBecomesEncodedParagraphs()
+        {
+            Assert.Equal("<p>a &lt; b &amp; c</p><p>d</p>", Utility.GetHtmlLoadText("a < b & c\r\n\r\nd"));
+        }
+
+        [Fact]
         public void DateTimeStringReadsBackAnAfternoonTime()
         {
             DateTime afternoon = new DateTime(2024, 3, 5, 14, 5, 9, 123);

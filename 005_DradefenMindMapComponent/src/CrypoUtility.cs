@@ -45,11 +45,12 @@ namespace Dradefen.MindMap.Component {
             if (value == String.Empty) {
                 return String.Empty;
             }
-            AesManaged aesAlg = new AesManaged();
-            MemoryStream msEncrypt = new MemoryStream(System.Convert.FromBase64String(value));
-            CryptoStream csEncrypt = new CryptoStream(msEncrypt, aesAlg.CreateDecryptor(AESLegalKey, AESLegalIV), CryptoStreamMode.Read);
-            StreamReader srEncrypt = new StreamReader(csEncrypt);
-            return srEncrypt.ReadToEnd();
+            using (AesManaged aesAlg = new AesManaged())
+            using (MemoryStream msEncrypt = new MemoryStream(System.Convert.FromBase64String(value)))
+            using (CryptoStream csEncrypt = new CryptoStream(msEncrypt, aesAlg.CreateDecryptor(AESLegalKey, AESLegalIV), CryptoStreamMode.Read))
+            using (StreamReader srEncrypt = new StreamReader(csEncrypt)) {
+                return srEncrypt.ReadToEnd();
+            }
         }
         #endregion
     }

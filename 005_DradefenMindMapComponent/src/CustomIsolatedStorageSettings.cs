@@ -89,9 +89,9 @@ namespace Dradefen.MindMap.Component {
 
         public bool Remove(string key) {
             try {
-                dic.Remove(key);
+                bool removed = dic.Remove(key);
                 this.Save();
-                return true;
+                return removed;
             } catch {
                 return false;
             }
@@ -127,7 +127,7 @@ namespace Dradefen.MindMap.Component {
             return dic.ContainsKey(key);
         }
         public bool Contains(KeyValuePair<string, object> item) {
-            return dic.ContainsKey(item.Key);
+            return ((ICollection<KeyValuePair<string, object>>)dic).Contains(item);
         }
 
         public void CopyTo(KeyValuePair<string, object>[] array, int arrayIndex) {
@@ -143,7 +143,7 @@ namespace Dradefen.MindMap.Component {
         }
 
         public bool Remove(KeyValuePair<string, object> item) {
-            return dic.Remove(item.Key);
+            return Contains(item) && Remove(item.Key);
         }
 
         public IEnumerator<KeyValuePair<string, object>> GetEnumerator() {

@@ -10,7 +10,7 @@ namespace Dradefen.MindMap.Component
     [DataContractAttribute(Name = "ReturnEditActions", Namespace = "http://editor-service.example/editactions")]
     public class ReturnEditActions
     {
-        [DataMemberAttribute]  private List<EditAction> editActions;
+        private List<EditAction> editActions;
         private int totalEditActions;
         private bool undoFlag;
         private long minUndoClientEditActionID;

@@ -340,10 +340,11 @@ namespace Dradefen.MindMap.Component
                 result.CustomMapStyleString = this.CustomMapStyleString;
             }
             List<RecentFile> rlist = this.GetFileLists();
+            // AddNewRecentFile inserts at the head, so the list is copied from its last entry to
+            // keep the recent-file order in the clone.
+            rlist.Reverse();
             foreach (RecentFile r in rlist)
             {
-                // AddNewRecentFile inserts at the head, so copying in list order reverses the
-                // recent-file order in the clone.
                 result.AddNewRecentFile(r.FileName, r.MapId);
             }
             result.IsIncludeYearInTaskInfoDate = this.IsIncludeYearInTaskInfoDate;
@@ -355,10 +356,11 @@ namespace Dradefen.MindMap.Component
             }
             result.DateFormatString = this.DateFormatString;
             List<EditFileIndex> elist = this.GetEditingFileIndexLists();
+            // AddEditingFileIndexList also inserts at the head, so the index is copied from its
+            // last entry too; entries with a repeated MapOID and UserName collapse to one.
+            elist.Reverse();
             foreach (EditFileIndex r in elist)
             {
-                // AddEditingFileIndexList also inserts at the head, so the clone's index order is
-                // reversed, and entries with a repeated MapOID and UserName collapse to one.
                 result.AddEditingFileIndexList(r.MapOID, r.UserID, r.UserName);
             }
             result.NewFileNumberAsAGuestUser = this.NewFileNumberAsAGuestUser;
@@ -728,10 +730,8 @@ namespace Dradefen.MindMap.Component
                                                     fileID, folderID,
                                                     fileName, modifyAccess == true ? 1 : 0, deleteAccess == true ? 1 : 0, isShared == true ? 1 : 0, isVMap == true ? 1 : 0);
 
-            // Add throws if the key mapOId + userName already exists, so calling this twice for
-            // the same map and user fails at this point, after the index was already updated
-            // above. SaveEditingFile checks Contains first and can be used for an existing entry.
-            IsolatedStorageSettings.ApplicationSettings.Add(mapOId + userName, Utility.escape(file.ToXmlElement().ToString()));
+            // A second call for the same map and user replaces the stored entry.
+            IsolatedStorageSettings.ApplicationSettings[mapOId + userName] = Utility.escape(file.ToXmlElement().ToString());
 
             try
             {

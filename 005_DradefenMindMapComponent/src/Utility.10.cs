@@ -96,17 +96,18 @@ namespace Dradefen.MindMap.Component
                 return null;
             }
 
-            url = url.ToLower();
-            if (url.Contains("://"))
+            // The scheme and prefix tests ignore case; the address itself keeps its case.
+            string lowerUrl = url.ToLower();
+            if (lowerUrl.Contains("://"))
             {
                 // Web addresses go through GetServerImageUrlAdditional before loading; other
                 // references are used unchanged.
                 url = GetServerImageUrlAdditional(url);
                 return new BitmapImage(new Uri(url, UriKind.RelativeOrAbsolute));
             }
-            else if (url.StartsWith("/") || url.StartsWith("pack"))
+            else if (lowerUrl.StartsWith("/") || lowerUrl.StartsWith("pack"))
             {
-                return new BitmapImage(new Uri(url, UriKind.Absolute));
+                return new BitmapImage(new Uri(url, UriKind.RelativeOrAbsolute));
             }
 
             return new BitmapImage(new Uri(url, UriKind.RelativeOrAbsolute));
@@ -127,10 +128,9 @@ namespace Dradefen.MindMap.Component
             }
             else if (filePath.StartsWith("pack"))
             {
-                // A leading slash is added even to a "pack" reference, giving "/pack...", which
-                // differs from the "pack" branch of GetImageSourceUrlFromImageFolder that returns
-                // the value unchanged.
-                return new BitmapImage(new Uri("/" + filePath, UriKind.RelativeOrAbsolute));
+                // A "pack" reference is already complete, as in the "pack" branch of
+                // GetImageSourceUrlFromImageFolder.
+                return new BitmapImage(new Uri(filePath, UriKind.RelativeOrAbsolute));
             }
             else
             {
@@ -160,13 +160,14 @@ namespace Dradefen.MindMap.Component
                     filePath = "Images/" + filePath;
                 }
 
-                uri = new Uri("/" + filePath, UriKind.RelativeOrAbsolute);
+                uri = new Uri(filePath.StartsWith("pack") ? filePath : "/" + filePath, UriKind.RelativeOrAbsolute);
             }
 
-            // GetResourceStream looks the URI up among the application's packaged resources; each
-            // branch above builds a path such as "/Images/x.png" for it.
+            // GetResourceStream looks the URI up among the application's packaged resources; the
+            // branches above build a path such as "/Images/x.png" for it, or keep a pack address.
             System.Windows.Resources.StreamResourceInfo resourceInfo = System.Windows.Application.GetResourceStream(uri);
             byte[] temp;
+            using (resourceInfo.Stream)
             using (System.IO.MemoryStream ms = new System.IO.MemoryStream())
             {
                 // USEROPTIONOBJECTSTORAGE sets the read chunk size only; the loop below copies the

@@ -318,9 +318,11 @@ namespace Dradefen.MindMap.Component
                         System.Diagnostics.Process.Start(new ProcessStartInfo(url) { UseShellExecute = true });
                     }
                 }
+                aSerice.Close();
             }
             catch
             { 
+                aSerice.Abort();
             }
            
         }

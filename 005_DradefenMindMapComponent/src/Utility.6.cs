@@ -121,8 +121,9 @@ namespace Dradefen.MindMap.Component
             catch
             {
                 // When the exact parse fails, the string is handed to the general culture-based
-                // parser instead.
-                dateTimeStr = dateTimeStr.Replace("fff", ":fff");
+                // parser instead; a null string gives false.
+                if (dateTimeStr != null)
+                    dateTimeStr = dateTimeStr.Replace("fff", ":fff");
                 return DateTime.TryParse(dateTimeStr, out result);
             }
         }
@@ -135,9 +136,10 @@ namespace Dradefen.MindMap.Component
                 return string.Empty;
             }
 
-            // Without the year flag, the option is matched against the named styles below. With
-            // it, the option string is used directly as a .NET format string.
-            if (!isIncludeYear)
+            // Without the year flag, or when the option holds one of the named styles (all begin
+            // with "YYYY"), the option is matched against the styles below. Otherwise the option
+            // string is used directly as a .NET format string.
+            if (!isIncludeYear || UserOption.DateFormatString.StartsWith("YYYY"))
             {
                 switch (UserOption.DateFormatString.ToUpper())
                 {

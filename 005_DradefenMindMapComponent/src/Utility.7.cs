@@ -350,9 +350,7 @@ namespace Dradefen.MindMap.Component
                 {
                     continue;
                 }
-                // Line text is inserted as it is, with no HTML encoding, so any '<' or '&' in the
-                // input is read as markup.
-                sb.Append("<p>" + line + "</p>");
+                sb.Append("<p>" + HtmlEncode(line) + "</p>");
             }
             return sb.ToString();
         }

@@ -39,11 +39,13 @@ namespace Dradefen.MindMap.Component
                 pendingLoadCount = 0;
                 isLoginChecked = false;
 
-                var service = new ReportErrorService.ReportErrorWebServiceClient(GetBinding(), GetReportEndPoint());
-                service.ReportError(IntParse(WebPageParameters.webPagePortalID), IntParse(WebPageParameters.webPageModuleID), IntParse(WebPageParameters.webPageUserID),
-                    WebPageParameters.webPageUserEmail, WebPageParameters.webPagePassword,
-                    WebPageParameters.webPageIpAddress, WebPageParameters.webPageMindvVersion,
-                    reportErrorTo, shouldLongTrace, errorMessage + "\n" + GetResource("Email_SentTo"), stackTrace, level);
+                using (var service = new ReportErrorService.ReportErrorWebServiceClient(GetBinding(), GetReportEndPoint()))
+                {
+                    service.ReportError(IntParse(WebPageParameters.webPagePortalID), IntParse(WebPageParameters.webPageModuleID), IntParse(WebPageParameters.webPageUserID),
+                        WebPageParameters.webPageUserEmail, WebPageParameters.webPagePassword,
+                        WebPageParameters.webPageIpAddress, WebPageParameters.webPageMindvVersion,
+                        reportErrorTo, shouldLongTrace, errorMessage + "\n" + GetResource("Email_SentTo"), stackTrace, level);
+                }
             }
             catch (EndpointNotFoundException)
             {
