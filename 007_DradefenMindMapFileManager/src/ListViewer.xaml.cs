@@ -115,6 +115,7 @@ namespace Dradefen.MindMap.FileManager
                             // and receives the mouse there.
                             GridSplitter gridsplitter = new GridSplitter();
                             gridsplitter.Width = 2;
+                            gridsplitter.HorizontalAlignment = HorizontalAlignment.Right;
                             gridsplitter.Background = new SolidColorBrush(Colors.Transparent);
                             gridsplitter.IsTabStop = false;
                             this.gridTitle.Children.Add(gridsplitter);
@@ -157,6 +158,7 @@ namespace Dradefen.MindMap.FileManager
                     row.Unchecked = listViewer_UnChecked;
                 }
 
+                this.checkedItems.Clear();
                 listBody.Rows = value;
             }
         }
@@ -170,6 +172,7 @@ namespace Dradefen.MindMap.FileManager
 
         public void ClearList()
         {
+            this.checkedItems.Clear();
             this.listBody.ClearList();
         }
 
@@ -245,7 +248,7 @@ namespace Dradefen.MindMap.FileManager
         {
             this.CheckedItems.Add(e.DataContext);
 
-            if (checkedItems.Count == this.Rows.Count)
+            if (checkedItems.Count == this.Rows.Count && listViewerTitleCheckBox != null)
             {
                 listViewerTitleCheckBox.IsChecked = true;
             }
@@ -259,7 +262,7 @@ namespace Dradefen.MindMap.FileManager
         {
             this.CheckedItems.Remove(e.DataContext);
 
-            if (checkedItems.Count < 1)
+            if (checkedItems.Count < 1 && listViewerTitleCheckBox != null)
             {
                 listViewerTitleCheckBox.IsChecked = false;
             }
