@@ -28,7 +28,7 @@ namespace Dradefen.MindMap.Component
             InitializeComponent();
         }
         public static readonly DependencyProperty ValueProperty = DependencyProperty.Register(
-                "Value", typeof(double), typeof(NumUpDown), new PropertyMetadata(ValueChangedCallback));
+                "Value", typeof(double), typeof(NumUpDown), new PropertyMetadata(double.NaN, ValueChangedCallback));
         /// <summary>
         /// Value is a double, so it is boxed and NewValue is never null here. An unset old value
         /// reads as NaN, and NaN never equals itself, so the first real value always raises
@@ -50,6 +50,13 @@ namespace Dradefen.MindMap.Component
             {
                 return;
             }
+            // A value set through XAML or a binding skips the CLR setter, so the text box is
+            // brought in step here, unless it already shows this number (as while typing).
+            double shown;
+            if (control.numberTextBox != null && !(double.TryParse(control.numberTextBox.Text, out shown) && shown == (double)e.NewValue))
+            {
+                control.numberTextBox.Text = e.NewValue.ToString();
+            }
             control.OnValueChanged((double)e.NewValue);
         }
         private void OnValueChanged(double value)
@@ -65,8 +72,8 @@ namespace Dradefen.MindMap.Component
             set 
             {
                 // The property is set before the text box is updated. The text box's TextChanged
-                // handler then raises ValueChanged a second time with the parsed text, so one
-                // assignment can notify listeners twice.
+                // handler then sets the same value again, which raises nothing, so one assignment
+                // notifies listeners once.
                 SetValue(ValueProperty, value);
                 // This can be null when the setter runs before InitializeComponent has created the
                 // text box.
@@ -110,8 +117,8 @@ namespace Dradefen.MindMap.Component
                 {
                     tmp = this.Minimum;
                 }
-                // Setting the text raises TextChanged, and that handler raises ValueChanged. The
-                // Value property is not updated by this path.
+                // Setting the text raises TextChanged, and that handler sets Value, whose callback
+                // raises ValueChanged.
                 numberTextBox.Text = tmp.ToString();
             }
         }
@@ -132,11 +139,11 @@ namespace Dradefen.MindMap.Component
         private void txtNum_TextChanged(object sender, TextChangedEventArgs e)
         {
             double tmp = 0;
-            // This raises the event on every edit that parses, including values outside Minimum to
-            // Maximum, and does not update Value.
-            if (this.ValueChanged != null && double.TryParse(numberTextBox.Text, out tmp))
+            // Every edit that parses, including values outside Minimum to Maximum, becomes Value;
+            // the property callback raises ValueChanged when the number differs.
+            if (double.TryParse(numberTextBox.Text, out tmp))
             {
-                this.ValueChanged(this, new ValueChangedEventArgs(tmp));
+                SetValue(ValueProperty, tmp);
             }
         }        
     }

@@ -336,7 +336,7 @@ namespace Dradefen.MindMap.Component
 
         private void ResizableControl_TouchMove(object sender, System.Windows.Input.TouchEventArgs e)
         {
-            Point currentPoint = e.GetTouchPoint(this).Position;
+            Point currentPoint = e.GetTouchPoint(Application.Current.MainWindow).Position;
             // While a resize drag is active, moves only resize. Otherwise, a focused control only
             // updates the cursor for whatever is under the pointer.
             if (IsThumbDrag)
@@ -425,7 +425,7 @@ namespace Dradefen.MindMap.Component
                     OnResized();
                 }
 
-                this.ReleaseMouseCapture();
+                this.ReleaseTouchCapture(e.TouchDevice);
                 IsThumbDrag = false;
                 IsResizing = false;
                 isDragging = false;
@@ -469,7 +469,7 @@ namespace Dradefen.MindMap.Component
                 // Opacity is dimmed while dragging. On release it is set back to exactly 1, not
                 // divided back by 0.8.
                 this.Opacity *= .8;
-                this.CaptureMouse();
+                this.CaptureTouch(e.TouchDevice);
                 IsResizing = true;
                 // Marking the press handled stops parent elements from treating an edge press as
                 // their own action.
