@@ -143,7 +143,7 @@ namespace Dradefen.MindMap.Component
             // the property callback raises ValueChanged when the number differs.
             if (double.TryParse(numberTextBox.Text, out tmp))
             {
-                SetValue(ValueProperty, tmp);
+                SetCurrentValue(ValueProperty, tmp);
             }
         }        
     }
