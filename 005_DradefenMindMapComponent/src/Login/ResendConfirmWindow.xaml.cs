@@ -49,9 +49,10 @@ namespace Dradefen.MindMap.Component.Login
             // Disabling the button keeps a second click from sending another request while this
             // call is still running.
             this.OkButton.IsEnabled = false;
+            ReportErrorWebServiceClient client = null;
             try
             {
-                var client = new ReportErrorWebServiceClient(Component.Utility.GetBinding(), Dradefen.MindMap.Component.Utility.GetReportEndPoint());
+                client = new ReportErrorWebServiceClient(Component.Utility.GetBinding(), Dradefen.MindMap.Component.Utility.GetReportEndPoint());
                 // The web-page parameters identify the signed-in account. The address typed here
                 // is passed separately, as the place to send the confirmation.
                 var result = client.ResendRegistrationConfirmation(Component.Utility.IntParse(Component.Utility.WebPageParameters.webPagePortalID),
@@ -63,6 +64,7 @@ namespace Dradefen.MindMap.Component.Login
                     Component.Utility.WebPageParameters.webPageMindvVersion,
                     email,
                     Component.Utility.UserOption.UILanguage);
+                client.Close();
                 // A false result means the service answered but declined, which is reported
                 // differently from a call that failed outright.
                 if (result)
@@ -94,8 +96,11 @@ namespace Dradefen.MindMap.Component.Login
             }
             finally
             {
-                // Lets the user retry after a declined or failed request.
+                // Lets the user retry after a declined or failed request. A client left open by a
+                // failed call is aborted; aborting a closed one does nothing.
                 this.OkButton.IsEnabled = true;
+                if (client != null)
+                    client.Abort();
             }
         }
 
