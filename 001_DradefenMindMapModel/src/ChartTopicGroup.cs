@@ -284,7 +284,7 @@ namespace Dradefen.MindMap.Model
             return new TopicGroup(Level)
             {
                 DefaultColor = { FillColor = DefaultColor.FillColor, LineColor = DefaultColor.LineColor, IsLineColorDirty = false },
-                DefaultSubTopicShape = { SubTopicShape = DefaultSubTopicShape.VerticalSubTopicShape, VerticalSubTopicShape = DefaultSubTopicShape.VerticalSubTopicShape },
+                DefaultSubTopicShape = { SubTopicShape = DefaultSubTopicShape.SubTopicShape, VerticalSubTopicShape = DefaultSubTopicShape.VerticalSubTopicShape },
                 DefaultSubTopicsShape = { SubTopicsConnectionStyle = DefaultSubTopicsShape.SubTopicsConnectionStyle, DefaultMapLayoutStyle = DefaultSubTopicsShape.DefaultMapLayoutStyle },
                 DefaultText = { DefaultFont =
                 {

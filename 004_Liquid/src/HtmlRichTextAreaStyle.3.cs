@@ -17,7 +17,7 @@ namespace Liquid {
 
                 for (int index = 0; index < cssStyles.Length; index++)
                 {
-                    string[] parts = cssStyles[index].Trim().Split(':');
+                    string[] parts = cssStyles[index].Trim().Split(new char[] { ':' }, 2);
 
                     if (parts.Length > 1)
                     {

@@ -14,7 +14,7 @@ namespace App.Strings
         /// </summary>
         public void Parse(System.IO.Stream stream)
         {
-            StreamReader reader = new StreamReader(stream);
+            using StreamReader reader = new StreamReader(stream);
             Regex tokenPattern = new Regex(StringResolver.ResolveString(1738563165), RegexOptions.None);
             string section = StringResolver.ResolveString(1738563164);
             SectionRecord record = null;
